@@ -1,0 +1,9 @@
+namespace MiroZo.Server.Bankruptcy.Security;
+
+public static class SuspenseSecurityRole
+{
+    /// <summary>
+    /// Role name; it must match the stored role name exactly.
+    /// </summary>
+    public const string Manager = "Suspense Manager";
+}
