@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.Extensions.Configuration;
 using MiroZo.Server.Bankruptcy.Entities;
 
@@ -193,6 +194,9 @@ public partial class BankruptcyContext : DbContext, IEntityContext, IChangeConte
             {
                 optionsBuilder.UseSqlServer(_connectionString);
             }
+
+            // Contexts whose MissingDivisionColumns differ need models of their own.
+            optionsBuilder.ReplaceService<IModelCacheKeyFactory, BankruptcyModelCacheKeyFactory>();
 
             // This is reached when neither constructor supplied a provider, for example when an
             // empty string is passed to the string constructor. It fails at configuration time
