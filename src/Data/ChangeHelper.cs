@@ -47,5 +47,5 @@ public class ChangeHelper
         _context.Changes.AddRange(changes);
     }
 
-    private static string? Text(object? value) => Convert.ToString(value, CultureInfo.InvariantCulture);
+    private static string? Text(object? value) => value is null ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
 }
