@@ -12,7 +12,7 @@ public class CaseSpouseConfiguration : IEntityTypeConfiguration<CaseSpouse>
 {
     public void Configure(EntityTypeBuilder<CaseSpouse> entity)
     {
-        entity.HasKey(e => e.SpCaseId);
+        entity.HasKey(e => e.SpCaseId).IsClustered(false);
 
         entity.ToTable("casespouse");
 

@@ -11,7 +11,7 @@ public class CashInputConfiguration : IEntityTypeConfiguration<CashInput>
         // The key is the journal year-month, the journal count within it and the line number, so
         // one receipt line is unique only by all three; two lines with the same numbers in one
         // journal cannot both be saved.
-        entity.HasKey(e => new { e.JournalYearMonth, e.JournalCount, e.LineNum });
+        entity.HasKey(e => new { e.JournalYearMonth, e.JournalCount, e.LineNum }).IsClustered(false);
 
         entity.ToTable("cashinput");
 

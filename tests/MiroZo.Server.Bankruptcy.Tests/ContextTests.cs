@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using MiroZo.Server.Bankruptcy.Contexts;
@@ -161,6 +162,19 @@ public class ContextTests
         var header = context.CaseHeaders.Single();
 
         Assert.Equal(("24-1", "John Doe", "Jane Doe", "6789", "4321", 21000m), (header.CaseNumber, header.DebtorName, header.CodebtorName, header.Ssn, header.Ssn2, header.BaseAmt));
+    }
+
+    [Fact]
+    public void SqlServerTablesHaveOneClusteredIndexEach()
+    {
+        using var context = new BankruptcyContext("Server=localhost;Database=Bankruptcy;Integrated Security=true");
+        var script = context.Database.GenerateCreateScript();
+
+        // SQL Server clusters a primary key that isn't declared NONCLUSTERED.
+        var clusteredKeys = Regex.Matches(script, @"CREATE TABLE \[(\w+)\][^;]*PRIMARY KEY (?!NONCLUSTERED)").Select(m => m.Groups[1].Value);
+        var clusteredIndexes = Regex.Matches(script, @"(?<!NON)CLUSTERED INDEX \[\w+\] ON \[(\w+)\]").Select(m => m.Groups[1].Value).ToList();
+        Assert.Contains("creditors", clusteredIndexes);
+        Assert.Empty(clusteredKeys.Intersect(clusteredIndexes));
     }
 
     [Fact]

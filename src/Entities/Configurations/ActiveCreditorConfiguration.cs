@@ -11,7 +11,7 @@ namespace MiroZo.Server.Bankruptcy.Entities.Configurations
     {
         public void Configure(EntityTypeBuilder<ActiveCreditor> entity)
         {
-            entity.HasKey(e => e.Id);
+            entity.HasKey(e => e.Id).IsClustered(false);
 
             entity.ToTable("ActiveCreditors");
 

@@ -18,7 +18,7 @@ public class BankruptcyCaseConfiguration : IEntityTypeConfiguration<BankruptcyCa
     {
         // The case number is the primary key, so two cases with the same number cannot be tracked
         // or saved, and the key must be set before insert because nothing here generates it.
-        entity.HasKey(e => e.CaseNumber);
+        entity.HasKey(e => e.CaseNumber).IsClustered(false);
 
         // The table name is given explicitly because it does not follow the entity name; without
         // it the provider would look for a table named after the entity or its set.
@@ -28,9 +28,8 @@ public class BankruptcyCaseConfiguration : IEntityTypeConfiguration<BankruptcyCa
         // recreate them under convention names.
         entity.HasIndex(e => e.LastName, "caselastnm");
 
-        // A second, unique clustered index on the key column mirrors the existing table, which
-        // means the key itself should not also be declared clustered, since a table holds only one
-        // clustered index.
+        // A second, unique clustered index on the key column mirrors the existing table, so the key
+        // itself is declared nonclustered, since a table holds only one clustered index.
         entity.HasIndex(e => e.CaseNumber, "casemastidx")
             .IsUnique()
             .IsClustered();

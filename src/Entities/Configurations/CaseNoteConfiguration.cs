@@ -14,7 +14,7 @@ namespace MiroZo.Server.Bankruptcy.Entities.Configurations
         {
             // The key order here must match the clustered index below, since both describe the
             // same three columns.
-            entity.HasKey(e => new { e.CsNtCaseId, e.CsNtClmId, e.Csntseqnum});
+            entity.HasKey(e => new { e.CsNtCaseId, e.CsNtClmId, e.Csntseqnum}).IsClustered(false);
 
             entity.ToTable("casenotesint");
             

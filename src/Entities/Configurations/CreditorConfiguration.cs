@@ -18,7 +18,7 @@ public class CreditorConfiguration : IEntityTypeConfiguration<Creditor>
     public void Configure(EntityTypeBuilder<Creditor> entity)
     {
         // Define primary key
-        entity.HasKey(e => e.Id);
+        entity.HasKey(e => e.Id).IsClustered(false);
 
         // Table configuration
         entity.ToTable("creditors");

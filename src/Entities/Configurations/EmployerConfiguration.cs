@@ -12,7 +12,7 @@ public class EmployerConfiguration : IEntityTypeConfiguration<Employer>
     {
         entity.ToTable("employer");
 
-        entity.HasKey(e => e.Id);
+        entity.HasKey(e => e.Id).IsClustered(false);
 
         // The unique clustered index on the key column means rows are physically ordered by
         // employer id; changing the key also changes this index.

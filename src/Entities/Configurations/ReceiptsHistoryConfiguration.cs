@@ -11,7 +11,7 @@ public class ReceiptsHistoryConfiguration : IEntityTypeConfiguration<Receipt>
 
         // No single column is unique; a journal id, line number and case key together identify one
         // receipt.
-        entity.HasKey(e => new { e.RcptHistJrnlId, e.RcptHistJrnlLine, e.RcptHistCaseKey });
+        entity.HasKey(e => new { e.RcptHistJrnlId, e.RcptHistJrnlLine, e.RcptHistCaseKey }).IsClustered(false);
 
         // Rows are clustered by case key instead of the primary key, so receipts for one case are
         // stored together.
