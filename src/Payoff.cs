@@ -406,7 +406,7 @@ public class Payoff
         _monthlyPmtAmt = _coMonthlyPmtAmt = _projTrusteeFee = 0m;
         _contArrears = _contArrearsGap = _contArrearsGapPd = 0m;
         _contArrearsGapHeld = _contArrearsGapProof = _contArrearsGapIntPaid = 0m;
-        _contArrearsGapPayoff = _pctAtTerm = _calcTotalPaid = _payAmt = 0m;
+        _contArrearsGapPayoff = _pctAtTerm = _calcTotalPaid = _calcTotalDebt = _payAmt = 0m;
         _totAccruedInt = _totHeldInt = _totCurrInt = 0m;
         _contFeeArrears = _feeWork = _noFeeAmount = 0m;
         _projMtgPmtFee = _projMtgPmtNoFee = 0m;
@@ -755,7 +755,7 @@ public class Payoff
             _usPrinPd + _interestPaid + _cPrinPd + _tPrinPd + _debtorRefundsAmt;
 
         // Total debt is only rebuilt here for types "P" and "C", or when there is no minimum to
-        // unsecured. In other cases it keeps its value from any earlier call.
+        // unsecured. In other cases it starts from 0 and holds only the fee on case.
         if (_caseType == "P" || _caseType == "C" || _minToPayUnsecAmt == 0)
             _calcTotalDebt = _lTotal + _pTotal + _sTotal + _usTotal +
                 _otherTotal + _interestPaid + _unsecTotal + _contTotal +
@@ -1283,12 +1283,16 @@ public class Payoff
         decimal srbal = _lBal + _pBal + _sBal;
         // With no legal, priority or secured balance left, the projected percentage is allowed
         // unsecured over the base net of what has already been paid to those classes. It is capped
-        // at 100%.
+        // at 100%, and left blank when nothing of the base is left.
         if (srbal <= 0 && BaseAmt > 0)
         {
-            decimal phrase100 = _unsecTotalAllowed / (BaseAmt + AddBase - ptt);
-            if (phrase100 > 1m) phrase100 = 1m;
-            ProjPct = (phrase100 * 100m).ToString("F2");
+            decimal netBase = BaseAmt + AddBase - ptt;
+            if (netBase > 0)
+            {
+                decimal phrase100 = _unsecTotalAllowed / netBase;
+                if (phrase100 > 1m) phrase100 = 1m;
+                ProjPct = (phrase100 * 100m).ToString("F2");
+            }
         }
         else
         {
@@ -1549,7 +1553,7 @@ public class Payoff
         }
 
         // The index of the last bucket filled by the debtor's schedule.
-        int lastPos = n - 1;
+        int lastPos = Math.Min(n, schedAmounts.Length - 1);
 
         // The spouse schedule is added into the same buckets position by position. It is only
         // merged when it has more than one row.
@@ -1562,7 +1566,7 @@ public class Payoff
                 if (m != prevMonth) { prevMonth = m; n++; }
                 if (n < schedAmounts.Length)
                     schedAmounts[n] += pmt.MonthPaymentAmount;
-                if (n > lastPos) lastPos = n - 1;
+                if (n > lastPos) lastPos = Math.Min(n, schedAmounts.Length - 1);
             }
         }
 

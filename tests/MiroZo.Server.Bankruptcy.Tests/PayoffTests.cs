@@ -31,6 +31,54 @@ public class PayoffTests
     }
 
     [Fact]
+    public void CalculateAgainGivesTheSameFigures()
+    {
+        // A type B case with a minimum to unsecured, whose claims are far above its base.
+        var bkCase = new BankruptcyCase { CaseNumber = "24-1", Category = "B", BaseAmt = 10000m, Mintopayunsec = 1000m, Term = 50, ProjNumMonths = 30, ConfirmDate = new DateTime(2024, 1, 15), TotalRcpts = 8000m };
+        var claims = new List<Claim>
+        {
+            new() { CaseId = "24-1", ClaimNumber = "001", ClassCd = "S", AmtToPay = 60000m, PrinPdToDate = 2000m },
+            new() { CaseId = "24-1", ClaimNumber = "002", ClassCd = "U", AmtToPay = 3000m, AmountAllowed = 3000m, PrinPdToDate = 500m },
+        };
+        var payoff = new Payoff(bkCase, new ControlRecord { TrusteeRate = 0.10f }, new DisburseControl(), claims);
+
+        payoff.Calculate();
+        var first = (payoff.UTotal, payoff.TBal, payoff.TotBal, payoff.InfoMessages);
+        payoff.Calculate();
+        Assert.Equal(first, (payoff.UTotal, payoff.TBal, payoff.TotBal, payoff.InfoMessages));
+    }
+
+    [Fact]
+    public void ProjectedPercentIsBlankWhenThePaymentsCoverTheBase()
+    {
+        var bkCase = new BankruptcyCase { CaseNumber = "24-1", Category = "B", BaseAmt = 5000m, Term = 50, ProjNumMonths = 30, ConfirmDate = new DateTime(2024, 1, 15), TotalRcpts = 5000m };
+        var claims = new List<Claim>
+        {
+            new() { CaseId = "24-1", ClaimNumber = "001", ClassCd = "S", AmtToPay = 5000m, PrinPdToDate = 5000m },
+            new() { CaseId = "24-1", ClaimNumber = "002", ClassCd = "U", AmtToPay = 3000m, AmountAllowed = 3000m },
+        };
+        var payoff = new Payoff(bkCase, new ControlRecord { TrusteeRate = 0.10f }, new DisburseControl(), claims);
+
+        payoff.Calculate();
+
+        Assert.Equal("", payoff.ProjPct);
+    }
+
+    [Fact]
+    public void ScheduledPaymentsProjectTheLastMonthsAmount()
+    {
+        var bkCase = new BankruptcyCase { CaseNumber = "24-1", Category = "B", BaseAmt = 5000m, Term = 50, ProjNumMonths = 30, ConfirmDate = new DateTime(2024, 1, 15), TotalRcpts = 300m };
+        var claims = new List<Claim> { new() { CaseId = "24-1", ClaimNumber = "001", ClassCd = "S", AmtToPay = 4500m } };
+        var schedule = new List<ScheduledPayment> { new(300m, new DateTime(2024, 2, 1)), new(200m, new DateTime(2024, 3, 1)), new(400m, new DateTime(2024, 3, 15)) };
+        var payoff = new Payoff(bkCase, new ControlRecord { TrusteeRate = 0.10f }, new DisburseControl(), claims, schedule);
+
+        payoff.Calculate();
+
+        // March's two rows make one month of 600, which the schedule keeps paying from then on.
+        Assert.Equal((5000m, 9), (payoff.TotalDebt, payoff.EstimatedComplete));
+    }
+
+    [Fact]
     public void AmortCountsTheInterestOfTheLoan()
     {
         var payoff = new Payoff(new BankruptcyCase(), new ControlRecord(), new DisburseControl(), []);
