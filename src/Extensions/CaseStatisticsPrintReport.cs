@@ -56,9 +56,9 @@ public static class CaseStatisticsPrintReport
 		GlobalFontSettings.FontResolver = new FailsafeFontResolver();
 
 		// Create a new PDF document
-		PdfDocument    document = new PdfDocument();
+		using PdfDocument document = new PdfDocument();
 		PdfPage        page     = document.AddPage();
-		XGraphics      gfx      = XGraphics.FromPdfPage(page);
+		using XGraphics gfx     = XGraphics.FromPdfPage(page);
 		XFont          font     = new XFont("Times New Roman", 10);
 		XPoint         p        = new XPoint(50,50);
 		var col1Width = 0;

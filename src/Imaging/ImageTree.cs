@@ -271,7 +271,7 @@ namespace MiroZo.Server.Bankruptcy.Imaging
 					!Same (item.ParentType, currentParent) ||
 					!Same (item.FileName, currentFile))
 				{
-					if (!string.Equals (item.ParentType, currentParent, StringComparison.Ordinal))
+					if (!Same (item.ParentType, currentParent))
 					{
 						// An empty parent type makes no category node. Groups sort by parent type
 						// first, so empty parents come before any category, and their documents go

@@ -119,7 +119,7 @@ public static class CashFeeCalculator
                     - (input.RateLimit - (input.TotalReceipts + input.DirectFee - jrnlDirFee - input.PaymentAmount));
                 feeAmount = Decimal2(tierAmount * currentRate);
                 description = "Fee of $" + FormatCurrency(feeAmount) + 
-                    "taken on $" + FormatCurrency(tierAmount) + "at reduced 3%";
+                    " taken on $" + FormatCurrency(tierAmount) + " at reduced 3%";
 
                 var overAmount = input.PaymentAmount - tierAmount;
                 grossOver = tierAmount;

@@ -15,7 +15,7 @@ public class CashFeeCalculatorTests
 
         // The 50 past the limit costs 3%, the 50 below it 10%.
         var split = CashFeeCalculator.Calculate(receipt);
-        Assert.Equal(new FeeCalculationResult(6.50m, "Fee of $1.5taken on $50at reduced 3%", 50m), split);
+        Assert.Equal(new FeeCalculationResult(6.50m, "Fee of $1.5 taken on $50 at reduced 3%", 50m), split);
 
         // Receipts already past the limit before this payment: all of it at the reduced rate.
         var past = CashFeeCalculator.Calculate(receipt with { TotalReceipts = 1200m });
