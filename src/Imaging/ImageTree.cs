@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using MiroZo.Server.Bankruptcy.Entities;
+using MiroZo.Server.Bankruptcy.Security;
 
 namespace MiroZo.Server.Bankruptcy.Imaging
 {
@@ -119,9 +120,9 @@ namespace MiroZo.Server.Bankruptcy.Imaging
 				CaseNumber = caseNumber,
 				ClaimNumber = claimNumber,
 				UserName = userName ?? string.Empty,
-				Editable = granted.Contains ("Edit Index"),
-				Deletable = granted.Contains ("Delete Image"),
-				DeleteAll = granted.Contains ("Delete All Images"),
+				Editable = granted.Contains (ImageSecurityRole.EditIndex),
+				Deletable = granted.Contains (ImageSecurityRole.DeleteImage),
+				DeleteAll = granted.Contains (ImageSecurityRole.DeleteAllImages),
 			};
 
 			// tblimageDetail.idCaseNum = @caseNumber, idClaimNum = @claimNumber; docTypes
