@@ -437,7 +437,7 @@ public class Payoff
         HidePaidInonPct = _control.PayoffHidePaidInonPct == "Y";
         // TrusteeFeeOnReceipts is stored as a byte. Only 1 means the fee is taken on receipts; any
         // other value means it is not.
-        _trusteeFeeOnReceipts = _control.TrusteeFeeOnReceipts == (byte)1 ? "1" : "0";
+        _trusteeFeeOnReceipts = _control.TrusteeFeeOnReceipts == 1 ? "1" : "0";
 
         // External rate takes precedence over the stored rate when the fee is taken on receipts
         if (_trusteeFeeOnReceipts == "1" && _externalTrusteeFeeRate.HasValue)
@@ -533,7 +533,7 @@ public class Payoff
         if (_payAmt == 0)
         {
             _payAmt = _monthlyPmtAmt + _coMonthlyPmtAmt;
-            BaseAmt = Decimal2((decimal)Term * _payAmt);
+            BaseAmt = Decimal2(Term * _payAmt);
         }
         else
         {
@@ -614,7 +614,7 @@ public class Payoff
         var secClaims = _claims.Where(c => IsClass(c, codeSecured)).ToList();
         // Unsecured claims only count when their amount to pay is positive. Zero and missing
         // amounts are excluded from every unsecured sum.
-        var unsecClaims = _claims.Where(c => IsClass(c, codeUnsecured) && (decimal?)c.AmtToPay > 0m).ToList();
+        var unsecClaims = _claims.Where(c => IsClass(c, codeUnsecured) && c.AmtToPay > 0m).ToList();
         var ussecClaims = _claims.Where(c => IsClass(c, "5")).ToList();
         // Continuing claims of type "G" are gap claims. They are kept out of the regular
         // continuing sums and totalled on their own.
@@ -912,10 +912,9 @@ public class Payoff
             }
             else
             {
-                bool isDebtLow = _calcTotalDebt + _contTotal + _feeOnBaseBalance + _tPrinPd < TotalBase;
                 if (_trusteeFeeOnReceipts != "1")
                     _trusteeBal = CalcTruFee(_trusteeRate,
-                        ucheck + (isDebtLow ? _unsecBal : _unsecBal) - _noFeeAmount,
+                        ucheck + _unsecBal - _noFeeAmount,
                         _trusteeCalcMethod);
                 else
                     _trusteeBal = CalcTruFee(_trusteeRate,
@@ -1463,9 +1462,7 @@ public class Payoff
         if (_estCompleteCalc < 0) _estCompleteCalc = 0;
         EstimatedComplete = _estCompleteCalc;
         NeedToComplete = _estCompleteCalc.ToString();
-        TermToComplete = (_estCompleteCalc + MosUsed) >= Term
-            ? (_estCompleteCalc + MosUsed).ToString()
-            : (_estCompleteCalc + MosUsed).ToString();
+        TermToComplete = (_estCompleteCalc + MosUsed).ToString();
 
         // A minimum-limited unsecured figure from CalculateUnsecuredAmount overrides the projected
         // unsecured. _uBpBal is not cleared at the start of each run.
@@ -1475,8 +1472,7 @@ public class Payoff
     private void BuildInfoMessages()
     {
         decimal feesOnSecured = Decimal2(CalcTruFee(_trusteeRate, _lBal + _pBal + _sBal + EndAccruedInt - BPONHand, _trusteeCalcMethod));
-        decimal adjBalance;
-        adjBalance = default;
+        decimal adjBalance = 0m;
 
         // An overpayment of the base lowers the secured shortfall tested below.
         if (TotalPaidIn > TotalBase) adjBalance = TotalPaidIn - TotalBase;
