@@ -57,7 +57,7 @@ public class Payoff
     private decimal _coMonthlyPmtAmt;
     private int _estCompleteCalc;
 
-    // Accumulators — secured/priority/priority
+    // Accumulators per claim class
     private decimal _adminTotal;
     private decimal _lTotal, _pTotal, _sTotal;
     private decimal _usTotal;
@@ -110,7 +110,7 @@ public class Payoff
     private decimal _minWork;
     private decimal _crPaidBalance;
 
-    // OLE3 equivalents
+    // Fee balances and case amounts
     private decimal _feeOnBaseBalance, _feeOnCaseBalance;
     private decimal _totalFeeBal, _totalFeeBal2;
     private decimal _fundsAvail;
@@ -620,7 +620,7 @@ public class Payoff
         // continuing sums and totalled on their own.
         var contClaims = _claims.Where(c => IsContinuing(c) && !IsContinuingGap(c)).ToList();
         var contGapClaims = _claims.Where(c => IsContinuingGap(c)).ToList();
-        var ussistClaims = _claims.Where(c => IsClass(c, "T")).ToList();
+        var trusteeClaims = _claims.Where(c => IsClass(c, "T")).ToList();
         // Everything outside the known classes falls into "other". Admin is folded into the other
         // totals just below.
         var otherClaims = _claims.Where(c =>
@@ -658,7 +658,7 @@ public class Payoff
         _otherPrinPd = PrinPaid(otherClaims);
         _interestPaid = _claims.Sum(c => c.IntPdToDate ?? 0m);
         _cPrinPd = PrinPaid(contClaims);
-        _tPrinPd = PrinPaid(ussistClaims);
+        _tPrinPd = PrinPaid(trusteeClaims);
 
         _adminTotal = AmtPay(adminClaims);
         _lTotal = AmtPay(legalClaims);
@@ -1214,16 +1214,16 @@ public class Payoff
 
         if (BaseBal > ClaimsBal && MintoUnsec > 0)
         {
-            string bbstr = ClaimsBal.ToString("C");
-            string balstr = BaseBal.ToString("C");
+            string claimsBalText = ClaimsBal.ToString("C");
+            string baseBalText = BaseBal.ToString("C");
             if (_caseType != "P")
             {
-                InfoMessages += $"Total Base Balance {balstr} greater than Total Payoff Balance {bbstr} check min to Unsec";
+                InfoMessages += $"Total Base Balance {baseBalText} greater than Total Payoff Balance {claimsBalText} check min to Unsec";
                 BaseBal = TotalDebt;
             }
             else
             {
-                InfoMessages += $"Total Balance to pay in {balstr} greater than Total Payoff Balance {bbstr} check min to Unsec.  ";
+                InfoMessages += $"Total Balance to pay in {baseBalText} greater than Total Payoff Balance {claimsBalText} check min to Unsec.  ";
                 BaseBal = TotalDebt;
             }
         }
@@ -1288,9 +1288,9 @@ public class Payoff
             decimal netBase = BaseAmt + AddBase - ptt;
             if (netBase > 0)
             {
-                decimal phrase100 = _unsecTotalAllowed / netBase;
-                if (phrase100 > 1m) phrase100 = 1m;
-                ProjPct = (phrase100 * 100m).ToString("F2");
+                decimal projShare = _unsecTotalAllowed / netBase;
+                if (projShare > 1m) projShare = 1m;
+                ProjPct = (projShare * 100m).ToString("F2");
             }
         }
         else
@@ -1298,9 +1298,9 @@ public class Payoff
             decimal netBase = BaseAmt - ptt - srbal;
             if (netBase > 0)
             {
-                decimal phrase100 = _unsecTotalAllowed / netBase;
-                if (phrase100 > 1m) phrase100 = 1m;
-                ProjPct = (phrase100 * 100m).ToString("F2");
+                decimal projShare = _unsecTotalAllowed / netBase;
+                if (projShare > 1m) projShare = 1m;
+                ProjPct = (projShare * 100m).ToString("F2");
             }
         }
         if (ProjTRSFee < 0m) ProjTRSFee = 0m;
@@ -1387,12 +1387,12 @@ public class Payoff
                 }
                 else
                 {
-                    decimal vbEligBal = CalcTruFee(_trusteeRate, _calcTotalBal + _contBalEndMtg, _trusteeCalcMethod);
-                    decimal vbTotbal = _lBal + _pBal + _sBal + _unsecBal + _usBal + _otherBal +
-                        _contArrears + _contArrearsGap + EndAccruedInt + _contBalEndMtg + vbEligBal;
+                    decimal feeOnBal = CalcTruFee(_trusteeRate, _calcTotalBal + _contBalEndMtg, _trusteeCalcMethod);
+                    decimal totalBalWithFee = _lBal + _pBal + _sBal + _unsecBal + _usBal + _otherBal +
+                        _contArrears + _contArrearsGap + EndAccruedInt + _contBalEndMtg + feeOnBal;
                     // The divisor adds 0.49 to the monthly payment, which also keeps a zero
                     // payment from dividing by zero.
-                    _estCompleteCalc = (int)Math.Round((double)((vbTotbal - TotalOnHand) / (mthPmt + 0.49m)));
+                    _estCompleteCalc = (int)Math.Round((double)((totalBalWithFee - TotalOnHand) / (mthPmt + 0.49m)));
                 }
             }
             TOTBPBal = _lBal + _pBal + _sBal + _unsecBal + _usBal + _otherBal +
@@ -1482,12 +1482,12 @@ public class Payoff
 
         // A negative value means the base cannot cover what has been paid, what is held, and the
         // secured balance plus its fee. The message gives the shortfall.
-        decimal pholdHelp = TotalBase -
+        decimal baseLeft = TotalBase -
             (TotPrinPd + TotHeld + adjBalance);
-        if (adjBalance > 0 && pholdHelp < 0 && _caseType == "B")
+        if (adjBalance > 0 && baseLeft < 0 && _caseType == "B")
         {
             InfoMessages += $"Base Amount is insufficient to pay Legal + Priority + Secured." +
-                $"  Additional Base of ${-pholdHelp:N2} is Required. ";
+                $"  Additional Base of ${-baseLeft:N2} is Required. ";
         }
         else if (_caseType == "C" && TotalBase < _calcTotalDebt)
         {
@@ -1672,9 +1672,9 @@ public class Payoff
             // The last scheduled payment, less continuing payments, is what is left each month for
             // the remaining debt. If nothing is left, the result is 0 months rather than a
             // division by zero.
-            decimal lastPgmt = schedAmounts[lastPos] - CurrContinuing;
-            if (lastPgmt <= 0m) return 0;
-            return (int)Math.Round((double)(debtDiff / lastPgmt) + 0.49);
+            decimal lastPmt = schedAmounts[lastPos] - CurrContinuing;
+            if (lastPmt <= 0m) return 0;
+            return (int)Math.Round((double)(debtDiff / lastPmt) + 0.49);
         }
         return 0;
     }
