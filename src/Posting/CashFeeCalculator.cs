@@ -96,7 +96,6 @@ public static class CashFeeCalculator
             input.Rate,
             input.LineFeeRate,
             input.PaidCaseNumber);
-        var currentRate = input.Rate2;
         var feeAmount = Decimal2(input.PaymentAmount * effectiveRate);
         string? description = null;
         var grossOver = 0.00m;
@@ -117,7 +116,7 @@ public static class CashFeeCalculator
             {
                 var tierAmount = input.PaymentAmount
                     - (input.RateLimit - (input.TotalReceipts + input.DirectFee - jrnlDirFee - input.PaymentAmount));
-                feeAmount = Decimal2(tierAmount * currentRate);
+                feeAmount = Decimal2(tierAmount * input.Rate2);
                 description = "Fee of $" + FormatCurrency(feeAmount) + 
                     " taken on $" + FormatCurrency(tierAmount) + " at reduced 3%";
 
@@ -128,7 +127,7 @@ public static class CashFeeCalculator
             else
             {
                 // Receipts were already over the limit, so the whole payment uses Rate2.
-                feeAmount = Decimal2(input.PaymentAmount * currentRate);
+                feeAmount = Decimal2(input.PaymentAmount * input.Rate2);
                 grossOver = input.PaymentAmount;
                 description = "Full fee taken at reduced 3%";
             }
