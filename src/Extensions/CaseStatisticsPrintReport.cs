@@ -75,20 +75,20 @@ public static class CaseStatisticsPrintReport
 		}
 		var header = $"Case Statistics for {month}/{year}";
 		// Draw the text
-		var size1 = gfx.MeasureString(header, font);
+		var headerSize = gfx.MeasureString(header, font);
 		// Centres the header on the page, e.g. a 595pt page and 120pt header give x = 237.
-		int x = Convert.ToInt32((page.Width.Point/2)-(size1.Width/2));
-		p.Y +=  size1.Height;
+		int x = Convert.ToInt32((page.Width.Point/2)-(headerSize.Width/2));
+		p.Y +=  headerSize.Height;
 		gfx.DrawString(header, font, XBrushes.Black, x, p.Y);
 
-		p.Y +=  size1.Height;
+		p.Y +=  headerSize.Height;
 
 		foreach(var data in caseStatistics.Counts())
 		{
-			var mainCheck = data.Description ?? "";
-			var size = gfx.MeasureString(mainCheck, font);
+			var label = data.Description ?? "";
+			var size = gfx.MeasureString(label, font);
             p.Y += size.Height;
-			gfx.DrawString(mainCheck, font, XBrushes.Black, p.X, p.Y);
+			gfx.DrawString(label, font, XBrushes.Black, p.X, p.Y);
 			var size2 = gfx.MeasureString((data.Count?.ToString() ?? "0"), font);
 			// Right-aligns counts: a 200pt label column, 20pt gap and 30pt widest count put a 10pt
 			// count at 240, ending at 250.
