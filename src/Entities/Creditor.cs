@@ -68,20 +68,19 @@ public class Creditor
 
         var name = parts[0];
         var address = parts[1];
-        var cityState = parts[2];
+        var city = parts[2];
         var stateZip = parts[3];
-        var city = cityState.Trim();
 
         // State and zip must be two space-separated tokens; extra spaces are ignored, but a
         // two-word state or a "62701 1234" zip gives three tokens and throws.
-        var stateZipSplitted = stateZip.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        if (stateZipSplitted.Length != 2)
+        var stateAndZip = stateZip.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (stateAndZip.Length != 2)
         {
             throw new FormatException("State and zip part are not in expected format");
         }
 
-        var state = stateZipSplitted[0];
-        var zip = stateZipSplitted[1];
+        var state = stateAndZip[0];
+        var zip = stateAndZip[1];
 
         return new Creditor()
         {

@@ -42,9 +42,9 @@ public static class CreditorExtensions
             // {0}, {1}, ..., {9}". FromSqlRaw then binds each one as a parameter.
             var placeholders = Enumerable.Range(0, parameters.Count).Select(i => $"{{{i}}}");
 
-            var SQL = string.Concat("dbo.searchForCreditor", "  ", string.Join(", ", placeholders));
+            var sql = string.Concat("dbo.searchForCreditor", "  ", string.Join(", ", placeholders));
 
-            var items = context.Creditors.FromSqlRaw(SQL, parameters.ToArray()).AsNoTracking().ToList();
+            var items = context.Creditors.FromSqlRaw(sql, parameters.ToArray()).AsNoTracking().ToList();
 
             // Both no match and several matches return null, so the caller cannot tell them apart.
             return items.Count == 1 ? items[0] : null;
@@ -147,9 +147,9 @@ public static class CreditorExtensions
 
         // If the creditor has no statistics row, this returns an empty object with null counts.
         // Null is returned only when the statistics set itself is missing.
-        var sqlRows = context.CreditorStatistics.FirstOrDefault(statistic => statistic.Id == creditor.Id);
+        var row = context.CreditorStatistics.FirstOrDefault(statistic => statistic.Id == creditor.Id);
 
-        return sqlRows ?? new CreditorStatistics();
+        return row ?? new CreditorStatistics();
     }
     #endregion
 }
